@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SelriVel.UI.OutlookViewer
+{
+    public class Helper
+    {
+        /// <summary>
+        /// These two sizes match the SizeConst values on the display name and type name fields
+        /// below.
+        /// </summary>
+        private const int MAX_PATH = 260;
+        private const int MAX_TYPE = 80;
+
+        [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo", CharSet = CharSet.Auto)]
+        public static extern int SHGetFileInfo(string pszPath, int dwFileAttributes, out SHFILEINFO psfi, uint cbfileInfo, SHGFI uFlags);
+
+        public Helper()
+        {
+        }
+
+        /// <summary>
+        /// Sequential layout with Auto charset lets the struct be filled in place by SHGetFileInfo
+        /// through the out parameter.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        public struct SHFILEINFO
+        {
+            public IntPtr hIcon;
+            public int iIcon;
+            public uint dwAttributes;
+
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string szDisplayName;
+
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+            public string szTypeName;
+
+            /// <summary>
+            /// The flag is ignored; it exists because a struct cannot declare its own parameterless
+            /// constructor.
+            /// </summary>
+            public SHFILEINFO(Boolean b)
+            {
+                hIcon = IntPtr.Zero;
+                iIcon = 0;
+                dwAttributes = 0;
+                szDisplayName = "";
+                szTypeName = "";
+            }
+        }
+    }
+}
