@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace EMLViewer
+{
+	/// <summary>
+	/// Shown modally while the mails are read; MailField_Completed disposes it.
+	/// </summary>
+	public partial class Processing : Form
+	{
+		public Processing()
+		{
+			InitializeComponent();
+		}
+	}
+}
