@@ -595,6 +595,9 @@ namespace EMLViewer
                 // while no one is listening.
                 Completed += new onCompletion(MailField_Completed);
                 backgroundWorker1.RunWorkerAsync();		
+                // The modal Processing dialog pumps the worker's Invoke until MailField_Completed
+                // disposes it.
+                startProc();
 			}
 			catch (Exception ex)
 			{
