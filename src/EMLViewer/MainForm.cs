@@ -58,8 +58,14 @@ namespace EMLViewer
 
 			m_objMailField = new MailField(fbd);
 			m_objMailField.Dock = DockStyle.Fill;
+			// Mono raises Load while a visible control's window is still being made, before the
+			// control knows its thread, so the worker's InvokeRequired would be false. The
+			// window is made hidden first; showing it then raises Load.
+			m_objMailField.Visible = false;
 			Controls.Add(m_objMailField);
 			m_objMailField.BringToFront();
+			IntPtr tmpHandle = m_objMailField.Handle;
+			m_objMailField.Visible = true;
 		}
 	}
 }

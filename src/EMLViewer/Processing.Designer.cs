@@ -4,8 +4,16 @@ namespace EMLViewer
 	{
 		private System.ComponentModel.IContainer components = null;
 
+		/// <summary>
+		/// Mono enables the forms that a modal dialog disabled only when the dialog closes, so
+		/// the dialog is closed before it is disposed.
+		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && Modal)
+			{
+				Close();
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
