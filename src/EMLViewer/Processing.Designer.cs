@@ -4,15 +4,13 @@ namespace EMLViewer
 	{
 		private System.ComponentModel.IContainer components = null;
 
-		/// <summary>
-		/// Mono enables the forms that a modal dialog disabled only when the dialog closes, so
-		/// the dialog is closed before it is disposed.
-		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && Modal)
 			{
+				m_bDisposeAfterDialog = true;
 				Close();
+				return;
 			}
 			if (disposing && (components != null))
 			{
