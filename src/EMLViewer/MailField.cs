@@ -294,7 +294,7 @@ namespace EMLViewer
 
 				string EmbededAttchName = getEmbeddedAttach(p_EmlFile);
 
-                AttachmentNames +=  EmbededAttchName;
+                AttachmentNames += (AttachmentNames != string.Empty && EmbededAttchName != string.Empty ? ", " : string.Empty) + EmbededAttchName;
 			}
 			catch (Exception ex)
 			{
