@@ -1,10 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace EMLViewer.Tests
 {
@@ -49,6 +48,33 @@ namespace EMLViewer.Tests
 		{
 			MethodInfo method = control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
 			method.Invoke(control, new object[] { e });
+		}
+
+		public static object Private(object owner, string field)
+		{
+			return owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>
+		/// Runs an action that shows a form modally; the form is handed to the look, on the form's
+		/// own thread, and then closed.
+		/// </summary>
+		public static void WhileShown<T>(Action action, Action<T> look) where T : Form
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToList())
+					{
+						timer.Stop();
+						look(form);
+						form.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
 		}
 
 		/// <summary>
