@@ -50,6 +50,16 @@ namespace EMLViewer.Tests
 			method.Invoke(control, new object[] { e });
 		}
 
+		public static MailField Field(MainForm form)
+		{
+			return form.Controls.OfType<MailField>().Single();
+		}
+
+		public static DataGridView Grid(MailField field)
+		{
+			return Find<Panel>(field, "panelMainGrid").Controls.OfType<PrinoVex.Gadgets.PagingControl>().Single().DataGrid;
+		}
+
 		public static object Private(object owner, string field)
 		{
 			return owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

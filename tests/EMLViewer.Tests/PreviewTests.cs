@@ -33,17 +33,12 @@ namespace EMLViewer.Tests
 			"--m1\r\nContent-Type: message/rfc822; name=\"inner.eml\"\r\nContent-Disposition: attachment; filename=\"inner.eml\"\r\n\r\n" +
 			"From: x@example.com\r\nSubject: Inner mail\r\n\r\ninner body\r\n--m1--\r\n";
 
-		static MailField FieldOf(MainForm form)
-		{
-			return form.Controls.OfType<MailField>().Single();
-		}
-
 		/// <summary>
 		/// Clicks the grid row of the mail with that subject, as a user selects it and clicks.
 		/// </summary>
 		static MailControl ClickRow(MailField field, string subject)
 		{
-			DataGridView grid = Mails.Find<Panel>(field, "panelMainGrid").Controls.OfType<PrinoVex.Gadgets.PagingControl>().Single().DataGrid;
+			DataGridView grid = Mails.Grid(field);
 			DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Subject"].Value == subject);
 			grid.CurrentCell = row.Cells["Subject"];
 			Mails.Raise(grid, "OnClick", EventArgs.Empty);
@@ -69,7 +64,7 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				MailControl html = ClickRow(FieldOf(form), "Html mail");
+				MailControl html = ClickRow(Mails.Field(form), "Html mail");
 				Assert.Equal("Html mail", Mails.Find<TextBox>(html, "tbxSubject").Text);
 				Assert.Equal("Alice Sender <alice@example.com>", Mails.Find<Label>(html, "lblFromData").Text);
 				Assert.Equal(new DateTime(2026, 12, 7, 10, 30, 0, DateTimeKind.Utc).ToLocalTime().ToString(), Mails.Find<Label>(html, "lblDateData").Text);
@@ -77,7 +72,7 @@ namespace EMLViewer.Tests
 				Assert.Equal("Dave <dave@example.com>", Mails.Find<TextBox>(html, "tbxCc").Text);
 				Assert.StartsWith("<p>Hello</p>", BodyHandedOn(html));
 
-				MailControl plain = ClickRow(FieldOf(form), "Plain mail");
+				MailControl plain = ClickRow(Mails.Field(form), "Plain mail");
 				Assert.Equal("Plain mail", Mails.Find<TextBox>(plain, "tbxSubject").Text);
 				Assert.Equal("Plain body of Plain mail", BodyHandedOn(plain).Trim());
 			}
@@ -91,7 +86,7 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				string body = BodyHandedOn(ClickRow(FieldOf(form), "Html mail"));
+				string body = BodyHandedOn(ClickRow(Mails.Field(form), "Html mail"));
 				string saved = Path.GetPathRoot(Application.StartupPath) + "InTemp\\logo.png";
 				Assert.Contains("src=\"" + saved + "\"", body);
 				Assert.DoesNotContain("cid:", body);
@@ -108,11 +103,11 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				ToolStripLabel[] labels = AttachmentLabels(ClickRow(FieldOf(form), "With attachments"));
+				ToolStripLabel[] labels = AttachmentLabels(ClickRow(Mails.Field(form), "With attachments"));
 				Assert.Equal(new[] { "report.pdf", "inner.eml" }, labels.Select(l => l.Text.Trim()).ToArray());
 				Assert.All(labels, l => Assert.Equal(16, l.Image.Width));
 
-				Assert.Empty(AttachmentLabels(ClickRow(FieldOf(form), "Plain mail")));
+				Assert.Empty(AttachmentLabels(ClickRow(Mails.Field(form), "Plain mail")));
 			}
 		}
 
@@ -124,7 +119,7 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				ToolStripLabel[] labels = AttachmentLabels(ClickRow(FieldOf(form), "With attachments"));
+				ToolStripLabel[] labels = AttachmentLabels(ClickRow(Mails.Field(form), "With attachments"));
 				string temp = Path.GetPathRoot(Application.StartupPath) + "temp\\";
 
 				string title = null;

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PrinoVex.Gadgets;
 using Xunit;
 
 namespace EMLViewer.Tests
@@ -12,16 +11,6 @@ namespace EMLViewer.Tests
 	/// </summary>
 	public class ReadingTests
 	{
-		static MailField FieldOf(MainForm form)
-		{
-			return form.Controls.OfType<MailField>().Single();
-		}
-
-		static DataGridView GridOf(MailField field)
-		{
-			return Mails.Find<Panel>(field, "panelMainGrid").Controls.OfType<PagingControl>().Single().DataGrid;
-		}
-
 		static string[] Subjects(DataGridView grid)
 		{
 			return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["Subject"].Value.ToString()).OrderBy(s => s).ToArray();
@@ -41,7 +30,7 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				TreeNode top = Mails.Find<TreeView>(FieldOf(form), "DirectoryTreeView").Nodes.Cast<TreeNode>().Single();
+				TreeNode top = Mails.Find<TreeView>(Mails.Field(form), "DirectoryTreeView").Nodes.Cast<TreeNode>().Single();
 				Assert.Equal(new[] { "Other", "Sub" }, top.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t).ToArray());
 				TreeNode sub = top.Nodes.Cast<TreeNode>().Single(n => n.Text == "Sub");
 				Assert.Equal("Deep", sub.Nodes[0].Text);
@@ -64,14 +53,14 @@ namespace EMLViewer.Tests
 				Assert.True(Message.ObjProcessing.IsDisposed);
 				Assert.True(form.Enabled);
 
-				MailField field = FieldOf(form);
-				string[] subjects = Subjects(GridOf(field));
+				MailField field = Mails.Field(form);
+				string[] subjects = Subjects(Mails.Grid(field));
 				Assert.Contains("Second", subjects);
 				Assert.Contains("Third", subjects);
 
 				TreeView tree = Mails.Find<TreeView>(field, "DirectoryTreeView");
 				ClickNode(tree, tree.Nodes[0].Nodes[0]);
-				Assert.Equal(new[] { "In the subfolder" }, Subjects(GridOf(field)));
+				Assert.Equal(new[] { "In the subfolder" }, Subjects(Mails.Grid(field)));
 			}
 		}
 
@@ -84,8 +73,8 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				MailField field = FieldOf(form);
-				DataGridView grid = GridOf(field);
+				MailField field = Mails.Field(form);
+				DataGridView grid = Mails.Grid(field);
 				string[] visible = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray();
 				Assert.Equal(new[] { "File Name", "Subject", "From", "To", "Cc", "Size(KB)" }, visible);
 				Assert.Equal(2, grid.RowCount);
@@ -108,8 +97,8 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				MailField field = FieldOf(form);
-				DataGridView grid = GridOf(field);
+				MailField field = Mails.Field(form);
+				DataGridView grid = Mails.Grid(field);
 				Button next = Mails.Find<Button>(field, "btnNext");
 				Button previous = Mails.Find<Button>(field, "btnPrevious");
 				Assert.Equal(10, grid.RowCount);
@@ -136,12 +125,12 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				MailField field = FieldOf(form);
+				MailField field = Mails.Field(form);
 				TreeView tree = Mails.Find<TreeView>(field, "DirectoryTreeView");
 				tree.SelectedNode = tree.Nodes[0].Nodes[0];
 				ClickNode(tree, tree.Nodes[0].Nodes[0]);
 
-				Assert.Equal(0, GridOf(field).RowCount);
+				Assert.Equal(0, Mails.Grid(field).RowCount);
 				Assert.Same(tree.Nodes[0], tree.SelectedNode);
 			}
 		}

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,7 +16,7 @@ namespace EMLViewer.Tests
 				Assert.Equal(Message.APPTITLE, form.Text);
 				form.OpenFolder(new FolderBrowserDialog { SelectedPath = second });
 
-				MailField field = form.Controls.OfType<MailField>().Single();
+				MailField field = Mails.Field(form);
 				Assert.Equal(DockStyle.Fill, field.Dock);
 				TreeView tree = Mails.Find<TreeView>(field, "DirectoryTreeView");
 				Assert.Equal(new DirectoryInfo(second).FullName, tree.Nodes[0].Tag);
