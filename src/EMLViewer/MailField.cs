@@ -75,6 +75,12 @@ namespace EMLViewer
         Random m_objRandom = new Random();
 
         MailPreview.MailProperty f_objMailProp = new MailPreview.MailProperty();
+
+        /// <summary>
+        /// Strips script and other active content from a mail body before the preview shows it.
+        /// "cid:" stays allowed, so inline images can still be pointed at their saved files.
+        /// </summary>
+        Ganss.Xss.HtmlSanitizer m_objHtmlSanitizer = new Ganss.Xss.HtmlSanitizer { AllowedSchemes = { "cid" } };
         #endregion
 
 		/// <summary>
@@ -846,6 +852,7 @@ namespace EMLViewer
 				{
 					f_objMailProp.StrBody = m_objChilkatMail.Body;
 				}
+				f_objMailProp.StrBody = m_objHtmlSanitizer.Sanitize(f_objMailProp.StrBody);
 
                 // This must run after StrBody is set, because it rewrites "cid:" references inside
                 // StrBody.

@@ -21,7 +21,7 @@ namespace EMLViewer.Tests
 			"Content-Type: multipart/alternative; boundary=\"a1\"\r\n\r\n" +
 			"--a1\r\nContent-Type: text/plain\r\n\r\nText version\r\n" +
 			"--a1\r\nContent-Type: multipart/related; boundary=\"r1\"\r\n\r\n" +
-			"--r1\r\nContent-Type: text/html\r\n\r\n<p>Hello</p><img src=\"cid:logo@example.com\">\r\n" +
+			"--r1\r\nContent-Type: text/html\r\n\r\n<p>Hello</p><img src=\"cid:logo@example.com\"><script>document.title = 'Hello';</script>\r\n" +
 			"--r1\r\nContent-Type: image/png; name=\"logo.png\"\r\nContent-Disposition: inline; filename=\"logo.png\"\r\n" +
 			"Content-ID: <logo@example.com>\r\nContent-Transfer-Encoding: base64\r\n\r\n" + Png + "\r\n--r1--\r\n--a1--\r\n";
 
@@ -71,6 +71,7 @@ namespace EMLViewer.Tests
 				Assert.Equal("Bob <bob@example.com>; carol@example.com", Mails.Find<TextBox>(html, "tbxTo").Text);
 				Assert.Equal("Dave <dave@example.com>", Mails.Find<TextBox>(html, "tbxCc").Text);
 				Assert.StartsWith("<p>Hello</p>", BodyHandedOn(html));
+				Assert.DoesNotContain("<script", BodyHandedOn(html));
 
 				MailControl plain = ClickRow(Mails.Field(form), "Plain mail");
 				Assert.Equal("Plain mail", Mails.Find<TextBox>(plain, "tbxSubject").Text);
