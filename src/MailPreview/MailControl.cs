@@ -246,6 +246,7 @@ namespace MailPreview
         /// </summary>
         private void FillFlowLayoutWithAtttachmentsName(MailProperty p_objMailProp)
         {
+            flowLayoutPanel.Controls.Clear();
             if (!string.IsNullOrEmpty(p_objMailProp.StrAttachment))
             {
                 string strAttachments = p_objMailProp.StrAttachment;

@@ -104,9 +104,13 @@ namespace EMLViewer.Tests
 
 			using (MainForm form = Mails.Open(root))
 			{
-				ToolStripLabel[] labels = AttachmentLabels(ClickRow(Mails.Field(form), "With attachments"));
+				MailControl control = ClickRow(Mails.Field(form), "With attachments");
+				ToolStripLabel[] labels = AttachmentLabels(control);
 				Assert.Equal(new[] { "report.pdf", "inner.eml" }, labels.Select(l => l.Text.Trim()).ToArray());
 				Assert.All(labels, l => Assert.Equal(16, l.Image.Width));
+
+				control.AssignValues(new MailProperty { StrAttachment = "notes.txt" });
+				Assert.Equal(new[] { "notes.txt" }, AttachmentLabels(control).Select(l => l.Text).ToArray());
 
 				Assert.Empty(AttachmentLabels(ClickRow(Mails.Field(form), "Plain mail")));
 			}
