@@ -549,6 +549,10 @@ namespace SelriVel.UI.OutlookViewer.Forms
                     m_objLog4Net.Error("AttachmentPreview ->GetOfficeComponentPath :: " + excp.Message);
                     m_objLog4Net.Error("StackStrace :: " + excp.StackTrace);
                 }
+                if (registryKey != null)
+                {
+                    registryKey.Close();
+                }
 
                 registryKey = Registry.LocalMachine;
                 if (string.IsNullOrEmpty(path))
