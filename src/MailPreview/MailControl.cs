@@ -269,7 +269,14 @@ namespace MailPreview
                             lblMyLabel.BackColor = Color.FromArgb(190, 218, 255);
 
                             lblMyLabel.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                            lblMyLabel.Image = GetIcon(Attachmentnames[cnt], applicationpath).ToBitmap();
+                            // A failed icon lookup leaves the name listed without an image. The
+                            // bitmap is a copy, so the shell's icon handle is destroyed after it.
+                            Icon icon = GetIcon(Attachmentnames[cnt], applicationpath);
+                            if (icon != null)
+                            {
+                                lblMyLabel.Image = icon.ToBitmap();
+                                SelriVel.UI.OutlookViewer.Helper.DestroyIcon(icon.Handle);
+                            }
                             lblMyLabel.TextImageRelation = TextImageRelation.ImageBeforeText;
                             lblMyLabel.Text = Attachmentnames[cnt];
 
