@@ -307,7 +307,7 @@ namespace MailPreview
             try
             {
                 Type dataType = sender.GetType();
-                byte[] myAttachmentbyte = new byte[255];
+                byte[] myAttachmentbyte = null;
 
                 if (dataType.FullName.ToLower() == "System.Windows.Forms.ToolStripLabel".ToLower())
                 {
@@ -317,6 +317,11 @@ namespace MailPreview
                     {
                         // Invoke the GetAttachmentData callback
                         myAttachmentbyte = ah(attachName);
+                    }
+                    // Without the attachment's data there is nothing to preview.
+                    if (myAttachmentbyte == null)
+                    {
+                        return;
                     }
 
                     /* Create a temporary file that can used for preview*/
