@@ -207,6 +207,10 @@ namespace EMLViewer
 		{
 			try
 			{
+				// A file that fails to load gets a blank row, not the previous mail's values.
+				strSubject = strFrom = strTo = strCc = strDate = AttachmentNames = string.Empty;
+				m_FileSize = numAttachments = 0;
+
 				Email email = new Email();
 				bool f1 = email.LoadEml(p_EmlFile);
 

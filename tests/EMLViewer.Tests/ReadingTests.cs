@@ -43,10 +43,11 @@ namespace EMLViewer.Tests
 		public void EveryMailIsReadUnderTheProcessingDialogAndAFileThatIsNoMailDoesNotStopTheRest()
 		{
 			string root = Mails.NewFolder();
-			File.WriteAllText(Path.Combine(root, "a-empty.eml"), string.Empty);
 			Mails.Write(root, "b.eml", "Second");
 			Mails.Write(root, "c.eml", "Third");
 			Mails.Write(Path.Combine(root, "Sub"), "d.eml", "In the subfolder");
+			Directory.CreateDirectory(Path.Combine(root, "Sub", "Broken"));
+			File.WriteAllText(Path.Combine(root, "Sub", "Broken", "a-empty.eml"), string.Empty);
 
 			using (MainForm form = Mails.Open(root))
 			{
@@ -61,6 +62,9 @@ namespace EMLViewer.Tests
 				TreeView tree = Mails.Find<TreeView>(field, "DirectoryTreeView");
 				ClickNode(tree, tree.Nodes[0].Nodes[0]);
 				Assert.Equal(new[] { "In the subfolder" }, Subjects(Mails.Grid(field)));
+
+				ClickNode(tree, tree.Nodes[0].Nodes[0].Nodes[0]);
+				Assert.Equal(new[] { string.Empty }, Subjects(Mails.Grid(field)));
 			}
 		}
 
