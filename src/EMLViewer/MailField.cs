@@ -152,9 +152,9 @@ namespace EMLViewer
             try
             {
                 m_DirectoryInfo = new DirectoryInfo(strFolderPath);
-                // Path.GetFileNameWithoutExtension removes anything after the last dot, so a
-                // folder "C:\Mail\Inbox.old" shows as "Inbox".
-                m_objTreeNode = new TreeNode(Path.GetFileNameWithoutExtension(strFolderPath));
+                // The folder's own name, as its subfolders show theirs: "C:\Mail\Inbox.old" shows
+                // as "Inbox.old" and a drive root as "C:\".
+                m_objTreeNode = new TreeNode(m_DirectoryInfo.Name);
                 
                 // The Tag keeps the full path. Both the node click handler and the folder table
                 // lookup match on this exact string.
