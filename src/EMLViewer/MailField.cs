@@ -645,6 +645,7 @@ namespace EMLViewer
         void DirectoryTreeView_NodeMouseClick_1(object sender, TreeNodeMouseClickEventArgs e)
 		{
             panelEmlList.Visible = true;
+            foreach (Control objOld in new ArrayList(panelPagingControll.Controls)) objOld.Dispose();
             panelPagingControll.Controls.Clear();
 
 			try
@@ -713,7 +714,7 @@ namespace EMLViewer
                     m_objPagingCntrl = new PrinoVex.Gadgets.PagingControl(dt, 10,m_strCurrentFolderName);
 
                     // The grid handlers are attached to each new paging control. The old control
-                    // is dropped by Controls.Clear below.
+                    // is disposed below.
                     m_objPagingCntrl.DataGrid.Click += new EventHandler(DataGrid_Click);
                     m_objPagingCntrl.DataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(DataGrid_DataBindingComplete);
 
@@ -724,6 +725,7 @@ namespace EMLViewer
                     m_objPagingCntrl.Dock = DockStyle.Fill;
                     m_objPagingCntrl.DataGrid.Dock = DockStyle.Fill;
                     m_intMailCount = m_objPagingCntrl.DataGrid.RowCount;
+                    foreach (Control objOld in new ArrayList(panelMainGrid.Controls)) objOld.Dispose();
                     panelMainGrid.Controls.Clear();
                     panelMainGrid.Controls.Add(m_objPagingCntrl);
 
@@ -781,6 +783,7 @@ namespace EMLViewer
 
 			try
 			{
+                foreach (Control objOld in new ArrayList(panelPagingControll.Controls)) objOld.Dispose();
                 panelPagingControll.Controls.Clear();
 
                 if (m_objPagingCntrl.DataGrid.RowCount > 0)
@@ -863,6 +866,7 @@ namespace EMLViewer
                 ProcessHTMLforInlineImage();
                
                 tmpMail.Dock = DockStyle.Fill;
+                foreach (Control objOld in new ArrayList(panelPagingControll.Controls)) objOld.Dispose();
                 panelPagingControll.Controls.Clear();
                 panelPagingControll.Controls.Add(tmpMail);
               
