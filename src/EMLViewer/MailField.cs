@@ -78,9 +78,10 @@ namespace EMLViewer
 
         /// <summary>
         /// Strips script and other active content from a mail body before the preview shows it.
-        /// "cid:" stays allowed, so inline images can still be pointed at their saved files.
+        /// "cid:" stays allowed, so inline images can still be pointed at their saved files, and
+        /// "mailto:" links stay beside http and https ones.
         /// </summary>
-        Ganss.Xss.HtmlSanitizer m_objHtmlSanitizer = new Ganss.Xss.HtmlSanitizer { AllowedSchemes = { "cid" } };
+        Ganss.Xss.HtmlSanitizer m_objHtmlSanitizer = new Ganss.Xss.HtmlSanitizer { AllowedSchemes = { "cid", "mailto" } };
         #endregion
 
 		/// <summary>
