@@ -38,8 +38,6 @@ namespace EMLViewer
 		string strFrom = string.Empty;
 		string strDate = string.Empty;
 		string strSubject = string.Empty;
-		string fromAddress = string.Empty;
-		string subject = string.Empty;
 		string m_strFilePath = string.Empty;
 		string AttachmentNames = string.Empty;
 		string EmbededAttachmentNames = string.Empty;
@@ -220,13 +218,12 @@ namespace EMLViewer
 					return;
 				}
 
-				int mailSize = email.Size;
 				strDate = email.EmailDate.ToLocalTime().ToString();
 				// Integer division rounds down to whole KB. A 1500 byte mail gives 1, and anything
 				// under 1024 bytes gives 0.
-				m_FileSize = mailSize/1024;
+				m_FileSize = email.Size/1024;
 
-				int numTo = (int)email.NumTo;
+				int numTo = email.NumTo;
 				strTo = string.Empty;
 				if (numTo > 0)
 				{
@@ -246,7 +243,7 @@ namespace EMLViewer
 					}
 				}
 
-				int numCC = (int)email.NumCC;
+				int numCC = email.NumCC;
 				strCc = string.Empty;
 				if (numCC > 0)
 				{
@@ -265,16 +262,12 @@ namespace EMLViewer
 				}
 
 				// GetFrom
-				strFrom = string.Empty;
-				fromAddress = email.From;
-				strFrom = fromAddress;
+				strFrom = email.From;
 
 				// GetSubject
-				strSubject = string.Empty;
-				subject = email.Subject;
-				strSubject = subject;
+				strSubject = email.Subject;
 
-				numAttachments = (int)email.NumAttachments;
+				numAttachments = email.NumAttachments;
 				AttachmentNames = string.Empty;
 
 				if (numAttachments > 0)
@@ -325,7 +318,7 @@ namespace EMLViewer
 			Email email = new Email();
 			string strEmbedAttchName = string.Empty;
 
-            bool f1 = email.LoadEml(p_EmlFile);
+            email.LoadEml(p_EmlFile);
 
 			try
 			{                
@@ -334,7 +327,6 @@ namespace EMLViewer
                 
                 if (numAttchMesg > 0)
 				{
-					Email tmpEmbededEmail = new Email();
 					for (int i = 0; i <= (numAttchMesg - 1); i++)
 					{
 						try
@@ -456,7 +448,7 @@ namespace EMLViewer
 				{
 					try
 					{
-						string FilePath = fi.FullName.ToString(); 
+						string FilePath = fi.FullName; 
 
 						EmlFileName = fi.Name;
 
@@ -564,7 +556,7 @@ namespace EMLViewer
                         {
                             try
                             {
-                                string FilePath = fi.FullName.ToString();
+                                string FilePath = fi.FullName;
 
                                 EmlFileName = fi.Name;
 
@@ -816,8 +808,7 @@ namespace EMLViewer
         {
             try
             {
-                Processing tmpProcessingWindow = new Processing();
-                Message.ObjProcessing = tmpProcessingWindow;
+                Message.ObjProcessing = new Processing();
                 Message.ObjProcessing.ShowDialog();
             }
             catch (Exception E)
@@ -853,8 +844,7 @@ namespace EMLViewer
                 // HTML Format in Email
 				if (m_objChilkatMail.HasHtmlBody())
 				{
-					string strData = m_objChilkatMail.GetHtmlBody();
-					f_objMailProp.StrBody = strData;
+					f_objMailProp.StrBody = m_objChilkatMail.GetHtmlBody();
 				}
                 else // Text Format in Email
 				{
