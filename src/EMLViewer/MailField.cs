@@ -59,7 +59,7 @@ namespace EMLViewer
         FileInfo[] parentDirectoryFiles = null;
 
         TreeNode m_objTreeNode;
-		TreeNode rootNode;
+		TreeNode subNode;
 
         TreeNode m_objRootNode = new TreeNode();
 
@@ -183,16 +183,16 @@ namespace EMLViewer
                 ///Now find all the subdirectories under this directory.
                 foreach (DirectoryInfo dirInfo in subDirs)
                 {
-                    rootNode = new TreeNode(dirInfo.Name);
+                    subNode = new TreeNode(dirInfo.Name);
 
-                    rootNode.Tag = dirInfo.FullName;
+                    subNode.Tag = dirInfo.FullName;
 
-                    p_objTreeNode.Nodes.Add(rootNode);
+                    p_objTreeNode.Nodes.Add(subNode);
                     // Each node is expanded as children are added, so the whole tree shows open
                     // once the walk ends.
                     p_objTreeNode.ExpandAll();
 
-                    WalkDirectoryTree(dirInfo, rootNode);
+                    WalkDirectoryTree(dirInfo, subNode);
                 }
 			}
 			catch (Exception ex)
@@ -211,9 +211,9 @@ namespace EMLViewer
 				m_FileSize = numAttachments = 0;
 
 				Email email = new Email();
-				bool f1 = email.LoadEml(p_EmlFile);
+				bool bLoaded = email.LoadEml(p_EmlFile);
 
-				if (!f1)
+				if (!bLoaded)
 				{
 					return;
 				}
@@ -366,8 +366,8 @@ namespace EMLViewer
 			{
                 // The file is loaded into the shared preview object. Any earlier mail in it is
                 // replaced.
-                bool f1 = m_objChilkatMail.LoadEml(p_EmlFile);
-				if (!f1)
+                bool bLoaded = m_objChilkatMail.LoadEml(p_EmlFile);
+				if (!bLoaded)
 				{
 					return;
 				}
@@ -579,7 +579,7 @@ namespace EMLViewer
                         m_objLog4Net.Error("StackStrace :: " + ex.StackTrace);
                     }
 
-                    FillWalkDirectoryTree(dirInfo, rootNode);
+                    FillWalkDirectoryTree(dirInfo, subNode);
                 }
 			}
 			catch (Exception ex)
@@ -722,14 +722,14 @@ namespace EMLViewer
                     panelMainGrid.Controls.Clear();
                     panelMainGrid.Controls.Add(m_objPagingCntrl);
 
-                    DataGridViewRow m_objSelectedRow = null;
+                    DataGridViewRow objSelectedRow = null;
 
                     // When a folder has mails, the first row is previewed straight away.
                     if (m_objPagingCntrl.DataGrid.RowCount > 0)
                     {
                         splitContainer1.Visible = false;
-                        m_objSelectedRow = m_objPagingCntrl.DataGrid.Rows[0];
-                        displayMailToWeb(m_objSelectedRow);
+                        objSelectedRow = m_objPagingCntrl.DataGrid.Rows[0];
+                        displayMailToWeb(objSelectedRow);
 
                         splitContainer1.Visible = true;
                         panelPagingControll.Visible = true;
@@ -772,7 +772,7 @@ namespace EMLViewer
 
         void DataGrid_Click(object sender, EventArgs e)
         {
-            DataGridViewRow m_objSelectedRow = null;
+            DataGridViewRow objSelectedRow = null;
 
 			try
 			{
@@ -784,9 +784,9 @@ namespace EMLViewer
                     panelPagingControll.Visible = true;
                     // This needs a selected row. Any exception is logged, and the preview then
                     // stays cleared.
-                    m_objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
+                    objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
 
-                    displayMailToWeb(m_objSelectedRow);
+                    displayMailToWeb(objSelectedRow);
                 }
                 else
                 {
@@ -959,8 +959,8 @@ namespace EMLViewer
                 int numRelItem = 0;
                 numRelItem = m_objChilkatMail.NumRelatedItems;
 
-                string p_strContentID = string.Empty;
-                string p_strFilename = string.Empty;
+                string strContentID = string.Empty;
+                string strFilename = string.Empty;
 
                 //Will store Related files in Temp Folder on the root of the application's drive
                 f_strPathToSave = Path.GetPathRoot(Application.StartupPath);
@@ -977,10 +977,10 @@ namespace EMLViewer
                             // Each item is saved before its "cid:" reference is rewritten, so the
                             // path written into the HTML already exists on disk.
                             m_objChilkatMail.SaveRelatedItem(i, f_strPathToSave);
-                            p_strFilename = m_objChilkatMail.GetRelatedFilename(i);
-                            p_strContentID = m_objChilkatMail.GetRelatedContentID(i);
-                            if (p_strContentID != null)
-                                ShowInlineImages(p_strContentID, p_strFilename);
+                            strFilename = m_objChilkatMail.GetRelatedFilename(i);
+                            strContentID = m_objChilkatMail.GetRelatedContentID(i);
+                            if (strContentID != null)
+                                ShowInlineImages(strContentID, strFilename);
                         }
                         catch (Exception ex)
                         {
@@ -1007,10 +1007,10 @@ namespace EMLViewer
 		{
             try
             {
-                string p_strReplaceString = f_strPathToSave + p_strAttchName;
+                string strReplaceString = f_strPathToSave + p_strAttchName;
 
                 // This will modify the HTML Format in Email.
-                f_objMailProp.StrBody = f_objMailProp.StrBody.Replace("cid:" + p_strContentID, p_strReplaceString);
+                f_objMailProp.StrBody = f_objMailProp.StrBody.Replace("cid:" + p_strContentID, strReplaceString);
             }
             catch (Exception ex)
             {
