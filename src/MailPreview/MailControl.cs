@@ -61,16 +61,16 @@ namespace MailPreview
             {
                 add
                 {
-                    this.ah = (GetAttachmentData)Delegate.Combine(this.ah, value);
+                    this.m_objAttachData = (GetAttachmentData)Delegate.Combine(this.m_objAttachData, value);
                 }
                 remove
                 {
-                    this.ah = (GetAttachmentData)Delegate.Remove(this.ah, value);
+                    this.m_objAttachData = (GetAttachmentData)Delegate.Remove(this.m_objAttachData, value);
                 }
             }
 
             public delegate byte[] GetAttachmentData(string data);
-            private MailControl.GetAttachmentData ah;
+            private MailControl.GetAttachmentData m_objAttachData;
            
 	    #endregion
 
@@ -146,9 +146,7 @@ namespace MailPreview
                     }
 
 
-                    byte[] imageBytes = ms.ToArray();
-
-                    return imageBytes;
+                    return ms.ToArray();
                 }
 
                 else
@@ -249,8 +247,7 @@ namespace MailPreview
             flowLayoutPanel.Controls.Clear();
             if (!string.IsNullOrEmpty(p_objMailProp.StrAttachment))
             {
-                string strAttachments = p_objMailProp.StrAttachment;
-                string[] Attachmentnames = strAttachments.Split(',');
+                string[] Attachmentnames = p_objMailProp.StrAttachment.Split(',');
                 for (int cnt = 0; cnt < Attachmentnames.Length; cnt++)
                 {
                     try
@@ -306,17 +303,16 @@ namespace MailPreview
         {
             try
             {
-                Type dataType = sender.GetType();
                 byte[] myAttachmentbyte = null;
 
-                if (dataType.FullName.ToLower() == "System.Windows.Forms.ToolStripLabel".ToLower())
+                if (sender.GetType().FullName.ToLower() == "System.Windows.Forms.ToolStripLabel".ToLower())
                 {
                     ToolStripLabel mytoolstrip = (ToolStripLabel)sender;
                     string attachName = mytoolstrip.Text;
-                    if (ah != null)
+                    if (m_objAttachData != null)
                     {
                         // Invoke the GetAttachmentData callback
-                        myAttachmentbyte = ah(attachName);
+                        myAttachmentbyte = m_objAttachData(attachName);
                     }
                     // Without the attachment's data there is nothing to preview.
                     if (myAttachmentbyte == null)
@@ -384,21 +380,18 @@ namespace MailPreview
        private Icon GetIcon(string fileName,string PathToStoreIcons)
         {
 
-            Icon retVal = null;
             SelriVel.UI.OutlookViewer.Helper.SHFILEINFO struFileInfo = new SelriVel.UI.OutlookViewer.Helper.SHFILEINFO();
-            string extError = null;
+            string strExtension = null;
 
             SHGFI Flags = SHGFI.Icon | SHGFI.SmallIcon;
 
-            string location = PathToStoreIcons;
-            
 
-            DirectoryInfo directoryInfo = new DirectoryInfo(location);
+            DirectoryInfo directoryInfo = new DirectoryInfo(PathToStoreIcons);
             if (!directoryInfo.Exists)
             {
                 directoryInfo.Create();
             }
-            FileInfo fileInfomy = new FileInfo(location + @"Archiving.C");
+            FileInfo fileInfomy = new FileInfo(PathToStoreIcons + @"Archiving.C");
             if (!fileInfomy.Exists)
             {
                 FileStream myStream = fileInfomy.Create();
@@ -411,20 +404,20 @@ namespace MailPreview
 
                 if (Path.GetExtension(fileName).Contains("."))
                 {
-                    extError = Path.GetExtension(fileName);
+                    strExtension = Path.GetExtension(fileName);
 
 
                 }
                 else
                 {
-                    extError = "." + Path.GetExtension(fileName);
+                    strExtension = "." + Path.GetExtension(fileName);
                 }
 
-                if (!File.Exists(location + @"Archiving" + extError))
+                if (!File.Exists(PathToStoreIcons + @"Archiving" + strExtension))
                 {
-                    File.Copy(location + @"Archiving.C", location + @"Archiving" + extError);
+                    File.Copy(PathToStoreIcons + @"Archiving.C", PathToStoreIcons + @"Archiving" + strExtension);
                 }
-                IntPtr retIconInt = SelriVel.UI.OutlookViewer.Helper.SHGetFileInfo(location + @"Archiving" + extError, 0, out struFileInfo, (uint)Marshal.SizeOf(struFileInfo), Flags);
+                SelriVel.UI.OutlookViewer.Helper.SHGetFileInfo(PathToStoreIcons + @"Archiving" + strExtension, 0, out struFileInfo, (uint)Marshal.SizeOf(struFileInfo), Flags);
             }
             catch (Exception ex1)
             {
@@ -434,12 +427,10 @@ namespace MailPreview
 
             try
             {
-                retVal = Icon.FromHandle(struFileInfo.hIcon);
-                return retVal;
+                return Icon.FromHandle(struFileInfo.hIcon);
             }
             catch
             {
-                retVal = null;
                 return null;
             }
         }
