@@ -114,10 +114,10 @@ namespace SelriVel.UI.OutlookViewer.Forms
                     // A null result means the extension is missing from the table or the path was
                     // empty or had no extension; that case falls through to the web browser branch
                     // below.
-                    MSOfficeFileDetails obj = GetMSOfficeFileVersionAndType(m_AttachmentPath);
-                    if (obj != null)
+                    MSOfficeFileDetails objFileDetails = GetMSOfficeFileVersionAndType(m_AttachmentPath);
+                    if (objFileDetails != null)
                     {
-                        if (obj.FileType == MSOfficeFileType.Word)
+                        if (objFileDetails.FileType == MSOfficeFileType.Word)
                         {
                             if (OFFICEINSTALLED.word != OfficeComponent.NONE)
                             {
@@ -128,7 +128,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                         break;
                                 }
 
-                                if (obj.OfficeVersion == OfficeComponent.WORD2007ORABOVE)
+                                if (objFileDetails.OfficeVersion == OfficeComponent.WORD2007ORABOVE)
                                 {
                                     if (bWord2007Installed == true)
                                     {
@@ -147,7 +147,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                     }
                                 }
                                 //Word 2003 file
-                                else if (obj.OfficeVersion == OfficeComponent.WORD2003ORBELOW)
+                                else if (objFileDetails.OfficeVersion == OfficeComponent.WORD2003ORBELOW)
                                 {
                                     // A legacy binary file is opened in the framer whatever the
                                     // installed version, so both branches of this test do the same
@@ -178,7 +178,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                             }
 
                         }
-                        else if (obj.FileType == MSOfficeFileType.Excel)
+                        else if (objFileDetails.FileType == MSOfficeFileType.Excel)
                         {
                             if (OFFICEINSTALLED.excel != OfficeComponent.NONE)
                             {
@@ -189,7 +189,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                         break;
                                 }
 
-                                if (obj.OfficeVersion == OfficeComponent.EXCEL2007ORABOVE)
+                                if (objFileDetails.OfficeVersion == OfficeComponent.EXCEL2007ORABOVE)
                                 {
                                     if (bExcel2007Installed == true)
                                     {
@@ -204,7 +204,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                     }
                                 }
                                 //Excel 2003 file
-                                else if (obj.OfficeVersion == OfficeComponent.EXCEL2003ORBELOW)
+                                else if (objFileDetails.OfficeVersion == OfficeComponent.EXCEL2003ORBELOW)
                                 {
                                     if (bExcel2007Installed == true)
                                     {
@@ -230,7 +230,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                             }
 
                         }
-                        else if (obj.FileType == MSOfficeFileType.Powerpoint)
+                        else if (objFileDetails.FileType == MSOfficeFileType.Powerpoint)
                         {
                             if (OFFICEINSTALLED.ppt != OfficeComponent.NONE)
                             {
@@ -241,7 +241,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                         break;
                                 }
 
-                                if (obj.OfficeVersion == OfficeComponent.PPT2007ORABOVE)
+                                if (objFileDetails.OfficeVersion == OfficeComponent.PPT2007ORABOVE)
                                 {
                                     if (bPPT2007Installed == true)
                                     {
@@ -257,7 +257,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                     }
                                 }
                                 //PowerPoint 2003 file
-                                else if (obj.OfficeVersion == OfficeComponent.PPT2003ORBELOW)
+                                else if (objFileDetails.OfficeVersion == OfficeComponent.PPT2003ORBELOW)
                                 {
                                     if (bPPT2007Installed == true)
                                     {
@@ -380,7 +380,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
             // The table is rebuilt on every call; keys are lower-case extensions without the
             // leading dot.
             Dictionary<string, MSOfficeFileDetails> list = new Dictionary<string, MSOfficeFileDetails>();
-            MSOfficeFileDetails obj = null;
+            MSOfficeFileDetails objFileDetails = null;
 
             try
             {
@@ -441,7 +441,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
 
                 if (list.ContainsKey(ext.ToLower()))
                 {
-                    obj = list[ext.ToLower()];
+                    objFileDetails = list[ext.ToLower()];
                 }
 
             }
@@ -450,7 +450,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                 m_objLog4Net.Error("AttachmentPreview ->GetMSOfficeFileVersionAndType :: " + excp.Message);
                 m_objLog4Net.Error("StackStrace :: " + excp.StackTrace);
             }
-            return obj;
+            return objFileDetails;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,7 +460,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
             // This list must stay in step with the keys of the table in
             // GetMSOfficeFileVersionAndType, or a file passes this test and then gets a null
             // details object.
-            string[] exceptionFileList = { "docx", "docm", "dotx", "dotm",
+            string[] supportedFileList = { "docx", "docm", "dotx", "dotm",
                                      "xlsx", "xlsm", "xltx", "xltm",
                                      "xlsb", "xlam", "xll",
                                      "pptx", "pptm", "potx", "potm",
@@ -487,12 +487,12 @@ namespace SelriVel.UI.OutlookViewer.Forms
                 strExt = strExt.TrimStart(new char[] { '.' });
 
 
-                for (i = 0; i < exceptionFileList.Length; i++)
+                for (i = 0; i < supportedFileList.Length; i++)
                 {
                     try
                     {
                         // Comparison is case-insensitive, so "XLSX" and "xlsx" both match.
-                        if (exceptionFileList[i] != "" && exceptionFileList[i].ToLower() == strExt.ToLower())
+                        if (supportedFileList[i] != "" && supportedFileList[i].ToLower() == strExt.ToLower())
                         {
                             bSupportedFile = true;
                             break;
@@ -587,7 +587,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
             if (!string.IsNullOrEmpty(path))
             {
                 string strOfficeYearExec = string.Empty;
-                int regGivenVal = 0;
+                int intOfficeVersion = 0;
 
                 // The folder is read from its last segment, e.g. "C:\Program Files\Microsoft
                 // Office\Office12\" becomes "Office12".
@@ -613,7 +613,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                             // and "Office12" gives 12; a non-numeric tail throws, is logged, and
                             // leaves the value 0.
                             strOfficeYearExec = strOfficeYearExec.Substring(strOfficeYearExec.Length - 2);
-                            regGivenVal = Convert.ToInt32(strOfficeYearExec);
+                            intOfficeVersion = Convert.ToInt32(strOfficeYearExec);
                         }
                     }
                     catch (System.Exception excp)
@@ -627,7 +627,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                         case OfficeComponent.WORD2003ORBELOW:
                             // 12 is the threshold for the newer formats; a value of 0 from a
                             // failed parse is reported as the older version rather than NONE.
-                            if (regGivenVal >= 12)
+                            if (intOfficeVersion >= 12)
                             {
                                 return OfficeComponent.WORD2007ORABOVE;
                             }
@@ -636,7 +636,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                 return OfficeComponent.WORD2003ORBELOW;
                             }
                         case OfficeComponent.EXCEL2003ORBELOW:
-                            if (regGivenVal >= 12)
+                            if (intOfficeVersion >= 12)
                             {
                                 return OfficeComponent.EXCEL2007ORABOVE;
                             }
@@ -645,7 +645,7 @@ namespace SelriVel.UI.OutlookViewer.Forms
                                 return OfficeComponent.EXCEL2003ORBELOW;
                             }
                         case OfficeComponent.PPT2003ORBELOW:
-                            if (regGivenVal >= 12)
+                            if (intOfficeVersion >= 12)
                             {
                                 return OfficeComponent.PPT2007ORABOVE;
                             }
