@@ -6,8 +6,7 @@ namespace SelriVel.UI.OutlookViewer
     public class Helper
     {
         /// <summary>
-        /// These two sizes match the SizeConst values on the display name and type name fields
-        /// below.
+        /// The sizes of the display name and type name fields below.
         /// </summary>
         private const int MAX_PATH = 260;
         private const int MAX_TYPE = 80;
@@ -33,10 +32,10 @@ namespace SelriVel.UI.OutlookViewer
             public int iIcon;
             public uint dwAttributes;
 
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MAX_PATH)]
             public string szDisplayName;
 
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MAX_TYPE)]
             public string szTypeName;
 
             /// <summary>
