@@ -15,7 +15,7 @@ namespace FarsiLibrary.Win
             changeType = type;
             itm = item;
         }
-        public FATabStripItemChangeTypes ChangeType { get { FATabStripItemChangeTypes i = changeType; return i; } }
-        public FATabStripItem Item { get { FATabStripItem i = itm; return i; } }
+        public FATabStripItemChangeTypes ChangeType { get { return changeType; } }
+        public FATabStripItem Item { get { return itm; } }
     }
 }

@@ -16,7 +16,7 @@ namespace FarsiLibrary.Win
             _item = item;
         }
 
-        public FATabStripItem Item { get { FATabStripItem item = _item; return item; } set { _item = value; } }
-        public bool Cancel { get { bool c = _cancel; return c; } set { _cancel = value; } }
+        public FATabStripItem Item { get { return _item; } set { _item = value; } }
+        public bool Cancel { get { return _cancel; } set { _cancel = value; } }
     }
 }
